@@ -124,7 +124,6 @@ public class Level_ui_manager : MonoBehaviour
 		HomeMiddleButtons.SetBool("HomeMiddleButtonsBool", false);
 
 		yield return new WaitForSeconds(1);
-		// Retry always reloads "Season_1-1", whatever level is open.
-		SceneManager.LoadScene ("Season_1-1");
+		SceneManager.LoadScene (SceneManager.GetActiveScene().name);
 	}
 }

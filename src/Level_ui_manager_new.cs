@@ -97,7 +97,6 @@ public class Level_ui_manager_new : MonoBehaviour
 		HomeMiddleButtons.SetBool("HomeMiddleButtonsBool", false);
 
 		yield return new WaitForSeconds(1);
-		// As in Level_ui_manager, this reloads "Season_1-1" whatever level is open.
-		SceneManager.LoadScene ("Season_1-1");
+		SceneManager.LoadScene (SceneManager.GetActiveScene().name);
 	}
 }
