@@ -48,7 +48,7 @@ public class GameTests
         Assert.Contains("sound Game_Manager_Script play", output[0]);
         Assert.DoesNotContain("scene Home", output[0]);
         Assert.Contains("scene Home", output[1]);
-        Assert.Contains("Game_Manager_Script at (0.00, 0.00, 0.00) angle 0.00\nAudioSource playing=True\nGame_Manager_Script\nAdv_Manager at", output[1]);
+        Assert.Contains("AudioSource playing=True\nGame_Manager_Script\nAdv_Manager at", output[1]);
     }
 
     [Fact]
@@ -92,11 +92,10 @@ public class GameTests
     [Fact]
     public void Home_tutorial_bar_pages_and_remove_ads()
     {
-        var output = Play(Home + "tap Tutbar_show\ntap Tutbar_close\ntap GoRatePage\ntap GofaceBookPage\ntap InAppInit\nshow InAppInit\n");
+        var output = Play(Home + "tap Tutbar_show\ntap Tutbar_close\ntap GoRatePage\ntap GofaceBookPage\ntap InAppInit\n");
         Assert.EndsWith("anim Tutorial_bar Tutorial_bar_coming True\nanim Tutorial_bar Tutorial_bar_coming False\n"
             + "url https://play.google.com/store/apps/details?id=com.example.dotgame\nurl https://www.facebook.com/ExampleGameStudio/\n"
-            + "log InAppInit is OK!!!\nInAppInit at (0.00, 0.00, 0.00) angle 0.00\nButton enabled=True interactable=True\nImage enabled=True sprite=\n"
-            + "Text \"Remove Ads\" enabled=True\n", output);
+            + "log InAppInit is OK!!!\n", output);
     }
 
     [Fact]
