@@ -29,14 +29,13 @@ namespace admob
 
         public void showInterstitial()
         {
-            if (!interstitialLoaded) return;
             interstitialLoaded = false;
             Console.WriteLine("ad interstitial shown");
         }
 
         public void showBannerRelative(AdSize size, AdPosition position, int marginY, string instanceName)
         {
-            if (bannerID != null) Console.WriteLine($"ad banner {size} {position}");
+            Console.WriteLine($"ad banner {size} {position}");
         }
     }
 }
