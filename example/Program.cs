@@ -67,9 +67,9 @@ Engine.RegisterScene("Shop_Menu", () =>
     Btns(shop, "Back_Home", "_btn_Play", "GO_Seoson_1_1");
 });
 
-Engine.RegisterScene("Scape_L1_Tutorial", () => Level(Add<Level_ui_manager>(), true));
-for (int i = 1; i <= 33; i++)
-    Engine.RegisterScene($"Season_{(i <= 16 ? 1 : 2)}-{i}", () => Level(Add<Level_ui_manager_new>(), false));
+Engine.RegisterScene("Scape_L1_Tutorial", () => Level(Add<Level_ui_manager>(), true, 1));
+foreach (var i in Enumerable.Range(1, 33))
+    Engine.RegisterScene($"Season_{(i <= 16 ? 1 : 2)}-{i}", () => Level(Add<Level_ui_manager_new>(), false, i));
 
 UnityEngine.SceneManagement.SceneManager.LoadScene("First_Splash_Screen");
 Engine.Run(0);
@@ -130,7 +130,7 @@ static void Btns(MonoBehaviour script, params string[] methods)
     foreach (var method in methods) Btn(script, method);
 }
 
-static void Level(MonoBehaviour ui, bool tutorial)
+static void Level(MonoBehaviour ui, bool tutorial, int level)
 {
     var camera = Add<Camera>("Main Camera");
     camera.gameObject.tag = "MainCamera";
@@ -146,6 +146,11 @@ static void Level(MonoBehaviour ui, bool tutorial)
     }
     Add<Animator>("GameOver_Pannel");
     Add<Animator>("LevelWin_Pannel");
+    var unlock = Add<Level_select_scene_ui_manager>();
+    unlock.levelToUnlock = level + 1;
+    unlock.levelButoons = [];
+    unlock.levelLockImage = [];
+    Add<Animator>("Level_Select_panel");
     Btns(ui, "RetryLevel", "Home", "_btn_SelectLevel_menu");
     foreach (var name in new[] { "Collective_DoT_AS", "Collective_Diamond_AS", "WINDOT_AS", "Game_Win_AS", "Game_Over_AS", "Destroy_Dot_AS" })
         Add<AudioSource>(name);

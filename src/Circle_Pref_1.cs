@@ -38,7 +38,7 @@ public class Circle_Pref_1 : MonoBehaviour {
 
 			pos2.x = Mathf.Clamp01 (pos2.x);
 			pos2.y = Mathf.Clamp01 (pos2.y);
-			pos2.z = Mathf.Clamp (transform.position.z, 100, 50);
+			pos2.z = Mathf.Clamp (transform.position.z, 50, 100);
 
 			transform.position = Camera.main.ViewportToWorldPoint (pos2);
 		}

@@ -59,12 +59,14 @@ public class Level_select_scene_ui_manager : MonoBehaviour {
 
 
 	/// <summary>
-	/// Writes from the levelReached read at Start, so calling twice in one scene still stores only
-	/// one step forward.
+	/// Saves levelToUnlock only when it is past the levelReached read at Start, so replaying an
+	/// earlier level unlocks nothing new.
 	/// </summary>
 	public void NextLevelUnlock(){
 
-		PlayerPrefs.SetInt("levelReached",levelReached + 1);
+		if (levelReached < levelToUnlock) {
+			PlayerPrefs.SetInt("levelReached", levelToUnlock);
+		}
 	}
 
 	

@@ -120,12 +120,13 @@ public class GameTests
     public void Levels_past_levelReached_are_locked_until_unlocked()
     {
         const string openList = "tap _btn_SelectLevel_menu\nwait 0.5\n";
+        const string winLevel1 = "tap GO_Seoson_1_1\nwait 0.1\nsend Level_select_scene_ui_manager NextLevelUnlock\ntap _btn_SelectLevel_menu\nwait 0.6\n";
         var output = Play(Home + openList + "show Lock_1\nshow Lock_2\nshow GO_Seoson_1_2\ntap GO_Seoson_1_2\n"
-            + "send Level_select_scene_ui_manager NextLevelUnlock\ntap _btn_SelectLevel_menu\nwait 0.4\n" + openList
-            + "show Lock_2\nshow Lock_3\ntap GO_Seoson_1_2\nwait 0.1\n");
+            + winLevel1 + "show Lock_2\nshow Lock_3\n" + winLevel1 + "show Lock_3\ntap GO_Seoson_1_2\nwait 0.1\n");
         Assert.Matches("Lock_1 .*\nImage enabled=False sprite=\nLock_2 .*\nImage enabled=True sprite=\nGO_Seoson_1_2 .*\nButton enabled=True interactable=False\n"
             + "Image enabled=True sprite=\nGO_Seoson_1_2 can't be tapped\n", output);
-        Assert.Matches("Lock_2 .*\nImage enabled=False sprite=\nLock_3 .*\nImage enabled=True sprite=\nscene Season_1-2\n", output);
+        // Replaying level 1 once level 2 is open unlocks nothing more.
+        Assert.Matches("Lock_2 .*\nImage enabled=False sprite=\nLock_3 .*\nImage enabled=True sprite=\n(?s).*Lock_3 .*\nImage enabled=True sprite=\nscene Season_1-2\n", output);
     }
 
     [Fact]
