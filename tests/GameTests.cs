@@ -14,6 +14,9 @@ public class GameTests
     // Home is open and its first-run notice has come.
     const string Home = "wait 4.6\n";
 
+    // From Home, the level list is open.
+    const string OpenList = "tap _btn_SelectLevel_menu\nwait 0.5\n";
+
     static string ToLevel(string levelButton) =>
         Home + $"tap UnlockAllLevels\ntap _btn_Start\nwait 0.6\ntap {levelButton}\nwait 0.2\n";
 
@@ -119,9 +122,8 @@ public class GameTests
     [Fact]
     public void Levels_past_levelReached_are_locked_until_unlocked()
     {
-        const string openList = "tap _btn_SelectLevel_menu\nwait 0.5\n";
         const string winLevel1 = "tap GO_Seoson_1_1\nwait 0.1\nsend Level_select_scene_ui_manager NextLevelUnlock\ntap _btn_SelectLevel_menu\nwait 0.6\n";
-        var output = Play(Home + openList + "show Lock_1\nshow Lock_2\nshow GO_Seoson_1_2\ntap GO_Seoson_1_2\n"
+        var output = Play(Home + OpenList + "show Lock_1\nshow Lock_2\nshow GO_Seoson_1_2\ntap GO_Seoson_1_2\n"
             + winLevel1 + "show Lock_2\nshow Lock_3\n" + winLevel1 + "show Lock_3\ntap GO_Seoson_1_2\nwait 0.1\n");
         Assert.Matches("Lock_1 .*\nImage enabled=False sprite=\nLock_2 .*\nImage enabled=True sprite=\nGO_Seoson_1_2 .*\nButton enabled=True interactable=False\n"
             + "Image enabled=True sprite=\nGO_Seoson_1_2 can't be tapped\n", output);
@@ -132,9 +134,8 @@ public class GameTests
     [Fact]
     public void Unlock_all_opens_every_level_and_reset_locks_them_again()
     {
-        const string openList = "tap _btn_SelectLevel_menu\nwait 0.5\n";
-        var output = Play(Home + "tap UnlockAllLevels\n" + openList + "show Lock_33\ntap _btn_SelectLevel_menu\nwait 0.4\n"
-            + "tap Reset_Prefs_To_Default\n" + openList + "show Lock_2\n");
+        var output = Play(Home + "tap UnlockAllLevels\n" + OpenList + "show Lock_33\ntap _btn_SelectLevel_menu\nwait 0.4\n"
+            + "tap Reset_Prefs_To_Default\n" + OpenList + "show Lock_2\n");
         Assert.Matches("Lock_33 .*\nImage enabled=False sprite=\n(?s).*Lock_2 .*\nImage enabled=True sprite=\n", output);
     }
 
