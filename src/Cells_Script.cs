@@ -48,15 +48,14 @@ public class Cells_Script : MonoBehaviour {
 
 		//make the object stay within the camera view.
 
-		Vector3 pos = transform.position;
 		// This runs after the move and turn, so each frame ends with the pivot inside the view.
-		Vector3 pos2 = Camera.main.WorldToViewportPoint (transform.position);
+		Vector3 pos = Camera.main.WorldToViewportPoint (transform.position);
 
-		pos2.x = Mathf.Clamp01(pos2.x);
-		pos2.y = Mathf.Clamp01(pos2.y);
-		pos2.z = Mathf.Clamp(transform.position.z, 50, 100);
+		pos.x = Mathf.Clamp01(pos.x);
+		pos.y = Mathf.Clamp01(pos.y);
+		pos.z = Mathf.Clamp(transform.position.z, 50, 100);
 
-		transform.position = Camera.main.ViewportToWorldPoint (pos2);
+		transform.position = Camera.main.ViewportToWorldPoint (pos);
 	}
 
 	void calibrate() {
@@ -76,8 +75,7 @@ public class Cells_Script : MonoBehaviour {
 	Vector3 getAccelerometer(Vector3 accelerator) {
 		//accelerator is Input.acceleration variable, using the matrix to multiply the vector is the same as rotating it and this way we are rotating the space instead.
 
-		Vector3 v = calibrationMatrix.MultiplyVector(accelerator);
-		return v;
+		return calibrationMatrix.MultiplyVector(accelerator);
 
 	}
 	public void RestartLevel()

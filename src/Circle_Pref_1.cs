@@ -33,14 +33,13 @@ public class Circle_Pref_1 : MonoBehaviour {
 
 			//make the object stay within the camera view.
 
-			Vector3 pos = transform.position;
-			Vector3 pos2 = Camera.main.WorldToViewportPoint (transform.position);
+			Vector3 pos = Camera.main.WorldToViewportPoint (transform.position);
 
-			pos2.x = Mathf.Clamp01 (pos2.x);
-			pos2.y = Mathf.Clamp01 (pos2.y);
-			pos2.z = Mathf.Clamp (transform.position.z, 50, 100);
+			pos.x = Mathf.Clamp01 (pos.x);
+			pos.y = Mathf.Clamp01 (pos.y);
+			pos.z = Mathf.Clamp (transform.position.z, 50, 100);
 
-			transform.position = Camera.main.ViewportToWorldPoint (pos2);
+			transform.position = Camera.main.ViewportToWorldPoint (pos);
 		}
 
 	}
@@ -62,8 +61,7 @@ public class Circle_Pref_1 : MonoBehaviour {
 	Vector3 getAccelerometer(Vector3 accelerator) {
 		//accelerator is Input.acceleration variable, using the matrix to multiply the vector is the same as rotating it and this way we are rotating the space instead.
 
-		Vector3 v = calibrationMatrix.MultiplyVector(accelerator);
-		return v;
+		return calibrationMatrix.MultiplyVector(accelerator);
 
 	}
 

@@ -60,8 +60,7 @@ public class Free_Moveable_objects_lantaria : MonoBehaviour {
 	Vector3 getAccelerometer(Vector3 accelerator) {
 		//accelerator is Input.acceleration variable, using the matrix to multiply the vector is the same as rotating it and this way we are rotating the space instead.
 
-		Vector3 v = calibrationMatrix.MultiplyVector(accelerator);
-		return v;
+		return calibrationMatrix.MultiplyVector(accelerator);
 
 	}
 }
