@@ -54,7 +54,7 @@ public class HomeManager : MonoBehaviour {
         FirstimeOpen = PlayerPrefs.GetInt("FirstimeOpen", 1);
         if (FirstimeOpen == 1)
         {
-            StartCoroutine("Dikkay_menuShow");
+            StartCoroutine("Dikkat_menuShow");
         }
 
         // Restarts the main music from its beginning each time Home loads.
@@ -120,7 +120,7 @@ public class HomeManager : MonoBehaviour {
         }
     }
 
-    IEnumerator Dikkay_menuShow()
+    IEnumerator Dikkat_menuShow()
     {
 
         yield return new WaitForSeconds(0.4f);

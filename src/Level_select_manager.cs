@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Level_select_manager : MonoBehaviour {
 
-    Animator Header_Circle_Anim, Down_Circle_Anim, LevelSelectMenuComing , LevelSelect_Header, LevelSelect_DownCircel;
+    Animator Header_Circle_Anim, Down_Circle_Anim, LevelSelectMenuComing , LevelSelect_Header, LevelSelect_DownCircle;
     Text GameModeText;
 
 
@@ -20,7 +20,7 @@ public class Level_select_manager : MonoBehaviour {
         LevelSelectMenuComing = GameObject.Find("GameMode_Buttons_Pannel").GetComponent<Animator>();
 
         LevelSelect_Header = GameObject.Find("HC_GM_Scape").GetComponent<Animator>();
-        LevelSelect_DownCircel = GameObject.Find("DC_LevelSelect_menu").GetComponent<Animator>();
+        LevelSelect_DownCircle = GameObject.Find("DC_LevelSelect_menu").GetComponent<Animator>();
         GameModeText = GameObject.Find("GameMode_Text").GetComponent<Text>();
 
     }
@@ -69,7 +69,7 @@ public class Level_select_manager : MonoBehaviour {
         // The level panel's circles come in only after the mode circles have left.
         yield return new WaitForSeconds(0.4f);
         LevelSelect_Header.SetBool("Header_Circle_Down_bool", true);
-        LevelSelect_DownCircel.SetBool("Down_Circle_Anim_bool", true);
+        LevelSelect_DownCircle.SetBool("Down_Circle_Anim_bool", true);
     }
 
     public void _btn_RacingMode()
@@ -84,7 +84,7 @@ public class Level_select_manager : MonoBehaviour {
         LevelSelectMenuComing.SetBool("LevelSelexct_pannel_coming_bool", true);
         yield return new WaitForSeconds(0.4f);
         LevelSelect_Header.SetBool("Header_Circle_Down_bool", true);
-        LevelSelect_DownCircel.SetBool("Down_Circle_Anim_bool", true);
+        LevelSelect_DownCircle.SetBool("Down_Circle_Anim_bool", true);
     }
 
     public void _btn_JumpMode()
@@ -99,7 +99,7 @@ public class Level_select_manager : MonoBehaviour {
         LevelSelectMenuComing.SetBool("LevelSelexct_pannel_coming_bool", true);
         yield return new WaitForSeconds(0.4f);
         LevelSelect_Header.SetBool("Header_Circle_Down_bool", true);
-        LevelSelect_DownCircel.SetBool("Down_Circle_Anim_bool", true);
+        LevelSelect_DownCircle.SetBool("Down_Circle_Anim_bool", true);
     }
 
     public void _btn_BackGameModeSelectMenu()
@@ -108,7 +108,7 @@ public class Level_select_manager : MonoBehaviour {
     }
     IEnumerator GoGameModeSelectMenu_menu()
     {
-        LevelSelect_DownCircel.SetBool("Down_Circle_Anim_bool", false);
+        LevelSelect_DownCircle.SetBool("Down_Circle_Anim_bool", false);
         LevelSelect_Header.SetBool("Header_Circle_Down_bool", false);
         LevelSelectMenuComing.SetBool("LevelSelexct_pannel_coming_bool", false);
         yield return new WaitForSeconds(0.5f);
