@@ -30,8 +30,6 @@ public class Adv_Manager : MonoBehaviour
     {
         DontDestroyOnLoad(gameObject);
 
-        DontDestroyOnLoad(gameObject);
-
         // 1 means ads are shown when the key was never saved; 0 is what HomeManager treats as ads
         // removed.
         AdsOnOff = PlayerPrefs.GetInt("AdsOnOff", 1);
